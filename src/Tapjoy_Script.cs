@@ -25,6 +25,7 @@ public class Tapjoy_Script : MonoBehaviour
         instance = this;
 
         Tapjoy.init(SdkName, true, null);
+        Tapjoy.onCurrencyBalance = GetGold;
 
         StartCoroutine("InitTapjoyADS");
     }
