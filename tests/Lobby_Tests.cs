@@ -43,6 +43,8 @@ public abstract class Lobby_Test
 	}
 
 	protected static string Saved => PlayerPrefs.GetString( "gameData" );
+
+	protected static void Assert_Saved() => Assert.Equal( JsonUtility.ToJson( Data ), Saved );
 }
 
 public class Base_Tests : Lobby_Test
