@@ -555,9 +555,8 @@ public partial class GameScript_Lobby_MMS : MonoBehaviour
 	{
 		bool Auto_Merge_Bool = false;
 		
-		// This scan stops at level 8, one short of Search_Index_Normal. A pair only at level 9
-		// never triggers an auto-merge.
-		for ( int i = 1; i < 9; i++ )
+		// This scan covers levels 1 to 9, as Search_Index_Normal does.
+		for ( int i = 1; i < 10; i++ )
 		{
 			if ( Get_Have_Normal_MM_Numb( i ) >= 2 )
 			{
@@ -647,10 +646,8 @@ public partial class GameScript_Lobby_MMS : MonoBehaviour
 
 	private void tobuy_artifact_2()
 	{
-		// The single gem purchase is also gated on the ten-draw availability check.
 		int Price_Artifact_2_Temp = DataBaseScript.instance.Get_Price_Artifact_2();
-		if ( Price_Artifact_2_Temp <= GEM &&
-			DataBaseScript.instance.Check_can_buy_ARTIFACT_2_10x() )
+		if ( Price_Artifact_2_Temp <= GEM )
 		{
 			GEM -= Price_Artifact_2_Temp;
 			
@@ -671,8 +668,9 @@ public partial class GameScript_Lobby_MMS : MonoBehaviour
 	private void tobuy_artifact_2_10x()
 	{
 		int Price_Artifact_2_Temp = DataBaseScript.instance.Get_Price_Artifact_2() * 10;
-		// The gem cost is checked against GEM only, before deduction.
-		if ( Price_Artifact_2_Temp <= GEM )
+		// The gem cost is checked against GEM before deduction, with the ten-draw availability check.
+		if ( Price_Artifact_2_Temp <= GEM &&
+			 DataBaseScript.instance.Check_can_buy_ARTIFACT_2_10x() )
 		{
 			
 			int[] Artifact_Index = new int[10];

@@ -25,12 +25,12 @@ public class Artifact_Tests : Lobby_Test
 	public void Gem_Draws_Take_Their_Price_And_Raise_Artifacts()
 	{
 		Lobby.GEM = 300 * 11;
-		Press( "tobuy_artifact_2", "tobuy_artifact_2_10x" );
-		Assert.Equal( 10, Data.Artipact_Lv_2.Sum() );
-		Assert.Equal( 300, Lobby.Now_Gem() );
+		Press( "tobuy_artifact_2_10x", "tobuy_artifact_2" );
+		Assert.Equal( 1, Data.Artipact_Lv_2.Sum() );
+		Assert.Equal( 3000, Lobby.Now_Gem() );
 
 		Lobby.LV = 10;
-		Press( "tobuy_artifact_2", "tobuy_artifact_2" );
+		Press( "tobuy_artifact_2_10x", "tobuy_artifact_2" );
 		Assert.Equal( 11, Data.Artipact_Lv_2.Sum() );
 		Assert.Equal( 0, Lobby.Now_Gem() );
 		Assert_Saved();

@@ -32,12 +32,12 @@ public class Merge_Field_Tests : Lobby_Test
 	}
 
 	[Fact]
-	public void Auto_Merge_Needs_A_Pair_Below_Level_9()
+	public void Auto_Merge_Joins_A_Pair_Up_To_Level_9_And_Waits_Without_One()
 	{
-		int[] Field = { 9, 9, 1, 2, 8 };
+		int[] Field = { 9, 1, 2, 8, 9 };
 		Field.CopyTo( Lobby.Index_MM_Normal, 0 );
-		Press( "toauto_mix" );
-		Assert.Equal( Field, Lobby.Index_MM_Normal.Take( 5 ) );
+		Press( "toauto_mix", "toauto_mix" );
+		Assert.Equal( new[] { 10, 1, 2, 8, 0 }, Lobby.Index_MM_Normal.Take( 5 ) );
 	}
 
 	[Fact]
