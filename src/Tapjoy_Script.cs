@@ -15,10 +15,6 @@ public class Tapjoy_Script : MonoBehaviour
     public string SdkName;
     public string PlacementName;
 
-    public Tapjoy_Script() {
-        
-    }
-
     // Use this for initialization
     void Start()
     {
