@@ -198,8 +198,7 @@ public partial class GameScript_Lobby_MMS : MonoBehaviour
 	// ######################### GOLD
 	void totest_gold()
 	{
-		// The float literal is widened into the double gold total.
-		GOLD += 1e8f;
+		GOLD += 1e8;
 		PlayerData_Save();
 	}
 	void tocristal()
