@@ -203,10 +203,10 @@ public partial class GameScript_Lobby_MMS : MonoBehaviour
 	}
 	void tocristal()
 	{
-		Cristacl[2] += 1000;
-		Cristacl[3] += 1000;
-		Cristacl[4] += 1000;
-		Cristacl[5] += 1000;
+		Cristal[2] += 1000;
+		Cristal[3] += 1000;
+		Cristal[4] += 1000;
+		Cristal[5] += 1000;
 	}
 
 
@@ -402,15 +402,15 @@ public partial class GameScript_Lobby_MMS : MonoBehaviour
 	
 	public double Now_Cristal( int index_ )
 	{		
-		return Cristacl[ index_ ];
+		return Cristal[ index_ ];
 	}
 	public void Plus_Cristal( int index_, double plusss_ )
 	{		
-		Cristacl[ index_ ] += plusss_;
+		Cristal[ index_ ] += plusss_;
 	}
 	public void Minus_Cristal( int index_, double minusss_ )
 	{
-		Cristacl[ index_ ] -= minusss_;
+		Cristal[ index_ ] -= minusss_;
 	}
 	
 	public int Now_Rareegg( int index_ )

@@ -17,7 +17,7 @@ public partial class GameScript_Lobby_MMS : MonoBehaviour
 	public int NOW_STAGE { get => Game_Data.NOW_STAGE; set => Game_Data.NOW_STAGE = value; }
 	public int LV { get => Game_Data.LV; set => Game_Data.LV = value; }
 	public double[] Elemental_Stone => Game_Data.Elemental_Stone;
-	public double[] Cristacl => Game_Data.Cristacl;
+	public double[] Cristal => Game_Data.Cristacl;
 	public int[] RARE_EGG => Game_Data.RARE_EGG;
 	public int[] GIFT => Game_Data.GIFT;
 	public int[] Index_MM_Normal => Game_Data.Index_MM_Normal;
