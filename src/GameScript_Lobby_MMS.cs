@@ -372,13 +372,13 @@ public partial class GameScript_Lobby_MMS : MonoBehaviour
 	{		
 		return RUBY;
 	}
-	public void Plus_Ruby( double plusss_ )
+	public void Plus_Ruby( double plusruby_ )
 	{		
-		RUBY += plusss_;
+		RUBY += plusruby_;
 	}
-	public void Minus_Ruby( double minusss_ )
+	public void Minus_Ruby( double minusruby_ )
 	{
-		RUBY -= minusss_;
+		RUBY -= minusruby_;
 	}
 	
 	
@@ -390,13 +390,13 @@ public partial class GameScript_Lobby_MMS : MonoBehaviour
 	{		
 		return Elemental_Stone[ index_ ];
 	}
-	public void Plus_Ele_Stone( int index_, double plusss_ )
+	public void Plus_Ele_Stone( int index_, double plusstone_ )
 	{		
-		Elemental_Stone[ index_ ] += plusss_;
+		Elemental_Stone[ index_ ] += plusstone_;
 	}
-	public void Minus_Ele_Stone( int index_, double minusss_ )
+	public void Minus_Ele_Stone( int index_, double minusstone_ )
 	{
-		Elemental_Stone[ index_ ] -= minusss_;
+		Elemental_Stone[ index_ ] -= minusstone_;
 	}
 	
 	
@@ -404,26 +404,26 @@ public partial class GameScript_Lobby_MMS : MonoBehaviour
 	{		
 		return Cristal[ index_ ];
 	}
-	public void Plus_Cristal( int index_, double plusss_ )
+	public void Plus_Cristal( int index_, double pluscristal_ )
 	{		
-		Cristal[ index_ ] += plusss_;
+		Cristal[ index_ ] += pluscristal_;
 	}
-	public void Minus_Cristal( int index_, double minusss_ )
+	public void Minus_Cristal( int index_, double minuscristal_ )
 	{
-		Cristal[ index_ ] -= minusss_;
+		Cristal[ index_ ] -= minuscristal_;
 	}
 	
 	public int Now_Rareegg( int index_ )
 	{		
 		return RARE_EGG[ index_ ];
 	}
-	public void Plus_Rareegg( int index_, int plusss_ )
+	public void Plus_Rareegg( int index_, int plusegg_ )
 	{		
-		RARE_EGG[ index_ ] += plusss_;
+		RARE_EGG[ index_ ] += plusegg_;
 	}
-	public void Minus_Rareegg( int index_, int minusss_ )
+	public void Minus_Rareegg( int index_, int minusegg_ )
 	{
-		RARE_EGG[ index_ ] -= minusss_;
+		RARE_EGG[ index_ ] -= minusegg_;
 	}
 
 
@@ -432,13 +432,13 @@ public partial class GameScript_Lobby_MMS : MonoBehaviour
 	{		
 		return GIFT[ index_ ];
 	}
-	public void Plus_Gift( int index_, int plusss_ )
+	public void Plus_Gift( int index_, int plusgift_ )
 	{		
-		GIFT[ index_ ] += plusss_;
+		GIFT[ index_ ] += plusgift_;
 	}
-	public void Minus_Gift( int index_, int minusss_ )
+	public void Minus_Gift( int index_, int minusgift_ )
 	{
-		GIFT[ index_ ] -= minusss_;
+		GIFT[ index_ ] -= minusgift_;
 	}
 
 
@@ -446,13 +446,13 @@ public partial class GameScript_Lobby_MMS : MonoBehaviour
 	{		
 		return Ticket_FastMove;
 	}
-	public void Plus_Ticket_Fast( int plusgem_ )
+	public void Plus_Ticket_Fast( int plusticket_ )
 	{		
-		Ticket_FastMove += plusgem_;
+		Ticket_FastMove += plusticket_;
 	}
-	public void Minus_Ticket_Fast( int minusgem_ )
+	public void Minus_Ticket_Fast( int minusticket_ )
 	{
-		Ticket_FastMove -= minusgem_;
+		Ticket_FastMove -= minusticket_;
 	}
 	
 	
